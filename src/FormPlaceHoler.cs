@@ -119,6 +119,8 @@ namespace ExpenseManager
             // Functions without an AbsFunction sender or without a CommandLink in Tag are ignored,
             // so a function with no shortcut button raises no error here.
             if (function == null) return;
+            functionName = function.FunctionName;
+            setModuleTitle();
             CommandLink cmd = function.Tag as CommandLink;
             if (cmd == null) return;
             cmd.setActive(true);
@@ -301,6 +303,7 @@ namespace ExpenseManager
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.panel_FormHolder);
+            this.Controls.Add(this.lb_FunctionTitle);
             this.Name = "FormPlaceHoler";
             this.Load += new EventHandler(this.FormPlaceHoler_Load);
             this.Controls.SetChildIndex(this.panel_FormHolder, 0);
