@@ -205,10 +205,10 @@ namespace BaseImplementModule.Base
                 form.connectHandler();
                 forms[formType] = form;
             }
-            form.LoadData();
             BaseDialog dialog = form as BaseDialog;
             if (dialog != null)
             {
+                form.LoadData();
                 if (!dialog.Visible) dialog.ShowDialog();
                 return;
             }
@@ -219,6 +219,7 @@ namespace BaseImplementModule.Base
                 control.Dock = DockStyle.Fill;
                 SpaceHolder.FormContainer.Add(control);
             }
+            form.LoadData();
         }
     }
 }

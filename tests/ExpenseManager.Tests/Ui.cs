@@ -48,6 +48,20 @@ namespace ExpenseManager.Tests
             Application.DoEvents();
         }
 
+        public void Type(string name, string text)
+        {
+            Get<Control>(name).Text = text;
+        }
+
+        /// <summary>Selects the row of a list whose first cell is text, as a click on it does.</summary>
+        public ListViewItem Select(string list, string text)
+        {
+            ListViewItem item = Get<ListView>(list).Items.Cast<ListViewItem>().Single(i => i.Text == text);
+            item.Selected = true;
+            Application.DoEvents();
+            return item;
+        }
+
         public void Menu(string functionId)
         {
             Window.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
@@ -63,7 +77,7 @@ namespace ExpenseManager.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog == null) return;
                 timer.Stop();
                 seen = true;

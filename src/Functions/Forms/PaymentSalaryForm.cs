@@ -2067,6 +2067,7 @@ namespace ExpenseManager.Functions.Forms
 				}
 				else
 				{
+					entity.Id = this.CreateNewAdditionalPayroll();
 					entity.AdditionalAmount = Convert.ToDecimal(txtAddMoney.Text);
 					entity.Description = txtAddDescription.Text;
 					entity.YearPayroll = this.valYear;
@@ -2115,6 +2116,7 @@ namespace ExpenseManager.Functions.Forms
                 }
                 else
                 {
+                    entity.Id = this.CreateNewSubtractPayroll();
                     entity.SubtractAmount = Convert.ToDecimal(txtSubMoney.Text);
                     entity.Description = txtSubDescription.Text;
                     entity.YearPayroll = this.valYear;
