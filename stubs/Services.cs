@@ -41,6 +41,14 @@ namespace ISevicesLib
         Examination_ActEntity SelectExamination_ActIsCommonActByExaminationId(int idExamination);
         IList<Prescription_DetailEntity> SelectPre_DetailByPre(PrescriptionEntity prescription);
         IList<Act_MaterialsEntity> SelectAllAct_Materials(bool withDetails);
+        IList<PatientEntity> SelectAllPatient();
+        IList<ExaminationEntity> SelectExaminationByPatientId(int idPatient);
+        IList<Examination_ActEntity> SelectExamination_ActByExaminationId(int idExamination);
+        IList<Payment_ExaminationActEntity> SelectPayment_ExaminationActByExamination_ActId(int idExamination_Act);
+        IList<Payment_ExaminationActEntity> SelectPayment_ExaminationActByReceipt_ExpenseId(int idReceipt_Expense);
+        void InsertPayment_ExaminationAct(Payment_ExaminationActEntity entity);
+        IList<PrescriptionEntity> SelectPrescriptionByExaminationId(int idExamination);
+        IList<AppointmentEntity> SelectAppointmentByPatientId(int idPatient);
     }
 
     public interface IParamServices
@@ -267,6 +275,43 @@ namespace Communication.Commons.Defines.CmdDefines
         }
 
         public IList<Act_MaterialsEntity> SelectAllAct_Materials(bool withDetails) { return Data.Act_Materials.ToList(); }
+
+        public IList<PatientEntity> SelectAllPatient() { return Data.Patients.ToList(); }
+
+        public IList<ExaminationEntity> SelectExaminationByPatientId(int idPatient)
+        {
+            return Data.Examinations.Where(e => e.Patient.Id == idPatient).ToList();
+        }
+
+        public IList<Examination_ActEntity> SelectExamination_ActByExaminationId(int idExamination)
+        {
+            return Data.Examination_Acts.Where(a => a.Examination.Id == idExamination).ToList();
+        }
+
+        public IList<Payment_ExaminationActEntity> SelectPayment_ExaminationActByExamination_ActId(int idExamination_Act)
+        {
+            return Data.Payment_ExaminationActs.Where(p => p.Examination_ActEntity.Id == idExamination_Act).ToList();
+        }
+
+        public IList<Payment_ExaminationActEntity> SelectPayment_ExaminationActByReceipt_ExpenseId(int idReceipt_Expense)
+        {
+            return Data.Payment_ExaminationActs.Where(p => p.Receipt_Expense.Id == idReceipt_Expense).ToList();
+        }
+
+        public void InsertPayment_ExaminationAct(Payment_ExaminationActEntity entity)
+        {
+            Data.Payment_ExaminationActs.Add(entity);
+        }
+
+        public IList<PrescriptionEntity> SelectPrescriptionByExaminationId(int idExamination)
+        {
+            return Data.Prescriptions.Where(p => p.Examination.Id == idExamination).ToList();
+        }
+
+        public IList<AppointmentEntity> SelectAppointmentByPatientId(int idPatient)
+        {
+            return Data.Appointments.Where(a => a.Patient.Id == idPatient).ToList();
+        }
     }
 }
 

@@ -17,6 +17,7 @@ namespace ExpenseManager.Tests
     public class Ui : IDisposable
     {
         public readonly MainWindow Window;
+        public readonly ExpenseManagerModule Module;
         public readonly List<string> Messages = new List<string>();
         /// <summary>How the user answers a Yes/No question.</summary>
         public DialogResult Answer = DialogResult.Yes;
@@ -29,7 +30,8 @@ namespace ExpenseManager.Tests
                 Messages.Add(text);
                 return buttons == MessageBoxButtons.YesNo ? Answer : DialogResult.OK;
             };
-            Window = new MainWindow(SeedData.Load().Users.Single(u => u.UserName == userName), new ExpenseManagerModule());
+            Module = new ExpenseManagerModule();
+            Window = new MainWindow(SeedData.Load().Users.Single(u => u.UserName == userName), Module);
             Window.Show();
             Application.DoEvents();
         }

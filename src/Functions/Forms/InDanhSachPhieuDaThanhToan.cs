@@ -94,9 +94,7 @@ namespace ExpenseManager.Functions.Forms
                 month = ngayThangNamThu.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                    // A year is never two or less, so this padding does not run and single-digit
-                    // months stay unpadded, unlike the day.
-                    if(Convert.ToInt32(ngayThangNamThu.Year.ToString())<=2)
+                    if(Convert.ToInt32(ngayThangNamThu.Month.ToString())<=2)
                         month = "0" + month;
                 }
                 year = ngayThangNamThu.Year.ToString();

@@ -100,7 +100,7 @@ namespace ExpenseManager.Functions.Forms
                 thang = this.ngayThangNamThu.Month.ToString();
                 if (thang.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(this.ngayThangNamThu.Year.ToString()) <= 2)
+                    if (Convert.ToInt32(this.ngayThangNamThu.Month.ToString()) <= 2)
                     {
                         thang = "0" + thang;
                     }
