@@ -38,6 +38,7 @@ namespace Monitors
         public event ChangeEntityEventHandler OnInsertAdditionalPayroll, OnUpdateAdditionalPayroll, OnDeleteAdditionalPayroll;
         public event ChangeEntityEventHandler OnInsertSubtractPayroll, OnUpdateSubtractPayroll, OnDeleteSubtractPayroll;
         public event ChangeEntityEventHandler OnInsertPayroll, OnUpdatePayroll;
+        public event ChangeEntityEventHandler OnInsertReceipt_Expense, OnUpdateReceipt_Expense, OnDeleteReceipt_Expense;
 
         internal void InsertExpenseLabo(object e) { Raise(OnInsertExpenseLabo, e); }
         internal void UpdateExpenseLabo(object e) { Raise(OnUpdateExpenseLabo, e); }
@@ -50,6 +51,9 @@ namespace Monitors
         internal void DeleteSubtractPayroll(object e) { Raise(OnDeleteSubtractPayroll, e); }
         internal void InsertPayroll(object e) { Raise(OnInsertPayroll, e); }
         internal void UpdatePayroll(object e) { Raise(OnUpdatePayroll, e); }
+        internal void InsertReceipt_Expense(object e) { Raise(OnInsertReceipt_Expense, e); }
+        internal void UpdateReceipt_Expense(object e) { Raise(OnUpdateReceipt_Expense, e); }
+        internal void DeleteReceipt_Expense(object e) { Raise(OnDeleteReceipt_Expense, e); }
 
         private static void Raise(ChangeEntityEventHandler handler, object entity)
         {

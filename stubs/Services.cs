@@ -34,6 +34,7 @@ namespace ISevicesLib
         IList<Receipt_ExpenseEntity> SelectAllReceipt_Expense();
         IList<Receipt_ExpenseEntity> SelectAllReceipt_Expense_ByIdPatient(int idPatient);
         void InsertReceipt_Expense(Receipt_ExpenseEntity entity);
+        void UpdateReceipt_Expense(Receipt_ExpenseEntity entity);
         void DeleteReceipt_Expense(Receipt_ExpenseEntity entity);
         PatientEntity SelectPatientById(int id, bool withDetails);
         EmployeeEntity SelectEmployeeByIdWithNoPicture(int id);
@@ -242,11 +243,19 @@ namespace Communication.Commons.Defines.CmdDefines
         public void InsertReceipt_Expense(Receipt_ExpenseEntity entity)
         {
             Data.Receipt_Expenses.Add(entity);
+            Monitor.InsertReceipt_Expense(entity);
+        }
+
+        public void UpdateReceipt_Expense(Receipt_ExpenseEntity entity)
+        {
+            Replace(Data.Receipt_Expenses, entity, r => r.Id == entity.Id);
+            Monitor.UpdateReceipt_Expense(entity);
         }
 
         public void DeleteReceipt_Expense(Receipt_ExpenseEntity entity)
         {
             Data.Receipt_Expenses.RemoveAll(r => r.Id == entity.Id);
+            Monitor.DeleteReceipt_Expense(entity);
         }
 
         public PatientEntity SelectPatientById(int id, bool withDetails)
