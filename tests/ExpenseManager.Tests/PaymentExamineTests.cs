@@ -44,6 +44,11 @@ namespace ExpenseManager.Tests
                 Assert.Equal(new object[] { 5, 400000m, 50000m, 1, 0, 1 },
                              new object[] { receipt.Id, receipt.Amount, receipt.Promotion, receipt.IsReceipt, receipt.Type, receipt.Patient.Id });
                 Assert.Equal("200000", ui.Get<TextBox>("txtDebtBefore").Text);
+                ui.Click("bt_receiveOrther");
+                ui.Click("bt_Add");
+                ui.Type("txtAmount", "90000");
+                ui.Click("bt_Save");
+                ui.Click("bt_ReceiveExamination");
 
                 Ui.Dialog<PhieuThu>(() => ui.Click("bt_PrintReceipt"), dialog =>
                 {

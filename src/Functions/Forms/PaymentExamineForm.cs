@@ -49,10 +49,11 @@ namespace ExpenseManager.Functions.Forms
 
         /// <summary>
         /// The amounts of the last payment made here (owed before, discount, paid, owed after, note)
-        /// and its date, which the print dialogs show.
+        /// with its date and its receipt, which the print dialogs show.
         /// </summary>
         private string[] lastPayment;
         private DateTime lastPaymentDate;
+        private int lastPaymentReceiptId;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -238,6 +239,7 @@ namespace ExpenseManager.Functions.Forms
                 for (int i = 0; i < 4; i++)
                     FunctionCommon.ModifyNumber(lastPayment[i], ref lastPayment[i]);
                 lastPaymentDate = receipt.CreateDate;
+                lastPaymentReceiptId = receipt.Id;
                 LoadActs();
             }
             catch (CommonException ex)
@@ -270,12 +272,12 @@ namespace ExpenseManager.Functions.Forms
 
         private void bt_PrintReceipt_Click(object sender, EventArgs e)
         {
-            ShowPrintDialog(idPatient => new PhieuThu(idPatient, lastPayment[0], lastPayment[1], lastPayment[2], lastPayment[3], lastPayment[4], "", lastPaymentDate));
+            ShowPrintDialog(idPatient => new PhieuThu(idPatient, lastPayment[0], lastPayment[1], lastPayment[2], lastPayment[3], lastPayment[4], lastPaymentReceiptId.ToString(), lastPaymentDate));
         }
 
         private void bt_PrintList_Click(object sender, EventArgs e)
         {
-            ShowPrintDialog(idPatient => new InDanhSachPhieuDaThanhToan(idPatient, lastPayment[0], lastPayment[1], lastPayment[2], lastPayment[3], lastPayment[4], "", lastPaymentDate));
+            ShowPrintDialog(idPatient => new InDanhSachPhieuDaThanhToan(idPatient, lastPayment[0], lastPayment[1], lastPayment[2], lastPayment[3], lastPayment[4], lastPaymentReceiptId.ToString(), lastPaymentDate));
         }
 
         private void bt_PrintSlip_Click(object sender, EventArgs e)
@@ -283,8 +285,7 @@ namespace ExpenseManager.Functions.Forms
             ShowPrintDialog(idPatient =>
             {
                 IBusinessServices business = AbstractServiceFactory.getServiceFactory().CreateBusinessServices();
-                int idReceipt = business.SelectAllReceipt_Expense().Select(r => r.Id).DefaultIfEmpty(0).Max();
-                return new frmPhieuIn(idPatient, idReceipt, business.SelectPayment_ExaminationActByReceipt_ExpenseId(idReceipt),
+                return new frmPhieuIn(idPatient, lastPaymentReceiptId, business.SelectPayment_ExaminationActByReceipt_ExpenseId(lastPaymentReceiptId),
                                       business.SelectPrescriptionByExaminationId(Constants.idExamination),
                                       business.SelectAppointmentByPatientId(idPatient), Constants.idExamination);
             });
