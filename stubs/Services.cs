@@ -131,8 +131,7 @@ namespace Communication.Commons.Defines.CmdDefines
         /// <summary>Each employee's salary that holds in the month: the latest one applied by its last day.</summary>
         public IList<SalaryEntity> SelectAllSalaryOfEmployeeByDateTime(int month, int year)
         {
-            DateTime end = new DateTime(year, month, 1).AddMonths(1);
-            return Data.Salaries.Where(s => s.ApplyDate < end).GroupBy(s => s.Employee.Id)
+            return Data.Salaries.Where(s => s.ApplyDate.Year * 12 + s.ApplyDate.Month <= year * 12 + month).GroupBy(s => s.Employee.Id)
                 .Select(g => g.OrderBy(s => s.ApplyDate).Last()).OrderBy(s => s.Employee.Id).ToList();
         }
 

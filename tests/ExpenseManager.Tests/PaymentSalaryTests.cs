@@ -14,6 +14,7 @@ namespace ExpenseManager.Tests
         {
             Ui ui = new Ui(user);
             ui.Menu("MD_06_08");
+            Assert.Empty(ui.Messages);
             ui.Get<ComboBox>("cboYear").SelectedItem = 2026;
             ui.Get<ComboBox>("cboMonth").SelectedItem = month;
             Application.DoEvents();
