@@ -57,6 +57,7 @@ namespace ExpenseManager
 
         private void FormPlaceHoler_Load(object sender, EventArgs e)
         {
+            Module.OnActiveFunction -= new EventHandler(Module_OnActiveFunction);
             Module.OnActiveFunction += new EventHandler(Module_OnActiveFunction);
             Module.OnActiveModule += new EventHandler(Module_OnActiveModule);
         }

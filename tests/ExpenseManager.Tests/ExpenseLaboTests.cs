@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Windows.Forms;
 using Entities;
@@ -76,6 +76,21 @@ namespace ExpenseManager.Tests
         }
 
         [Fact]
+        public void ThePanelShowsTheStoredDateAndCancelRestoresTheQuantity()
+        {
+            using (Ui ui = Open())
+            {
+                ExpenseLaboEntity shown = (ExpenseLaboEntity)List(ui).SelectedItems[0].Tag;
+                Assert.Equal(shown.Expense_Date, ui.Get<ExDateTimePicker>("dtExpenseLabo").Value);
+                SelectId(ui, 4);
+                ui.Click("bt_Modify");
+                ui.Type("txtQuantity", "5");
+                ui.Click("bt_Cancel");
+                Assert.Equal("3", ui.Get<TextBox>("txtQuantity").Text);
+            }
+        }
+
+        [Fact]
         public void DeletingSelectsTheNearestLowerIdOrElseTheFirst()
         {
             using (Ui ui = Open())
@@ -92,14 +107,21 @@ namespace ExpenseManager.Tests
         [Fact]
         public void EachSearchListsOnlyItsMatches()
         {
-            using (Ui ui = Open())
+            using (Ui ui = new Ui())
             {
+                Data.Suppliers.Add(new SupplierEntity { Id = 4, Supplier_Name = "Labo Mới", IsLabo = 1 });
+                ui.Menu("MD_06_09");
                 Choose(ui, "cboLaboSearch", "Labo Ánh Dương");
                 ui.Click("bt_Search");
                 Assert.Equal(new[] { 3, 4 }, Listed(ui));
                 Choose(ui, "cboMaterialLaboSearch", "Răng sứ Zirconia");
                 ui.Click("bt_Search");
                 Assert.Equal(new[] { 4 }, Listed(ui));
+                Choose(ui, "cboLaboSearch", "Labo Mới");
+                ui.Click("bt_Search");
+                Assert.Empty(Listed(ui));
+                Choose(ui, "cboLaboSearch", "Labo Ánh Dương");
+                Choose(ui, "cboMaterialLaboSearch", "Răng sứ Zirconia");
 
                 ui.Get<CheckBox>("chkDate").Checked = true;
                 ui.Get<ExDateTimePicker>("dtFromDate").Value = new DateTime(2026, 11, 25);
@@ -113,6 +135,9 @@ namespace ExpenseManager.Tests
                 ui.Get<ExDateTimePicker>("dtFromDate").Value = new DateTime(2026, 11, 10);
                 ui.Click("bt_Search");
                 Assert.Equal(new[] { 1 }, Listed(ui));
+                Choose(ui, "cboLaboSearch", "Labo Mới");
+                ui.Click("bt_Search");
+                Assert.Empty(Listed(ui));
                 Choose(ui, "cboLaboSearch", "");
                 ui.Click("bt_Search");
                 Assert.Equal(new[] { 1, 2, 3 }, Listed(ui));
@@ -120,7 +145,7 @@ namespace ExpenseManager.Tests
         }
 
         [Fact]
-        public void AnEmptyPriceIsRefused()
+        public void AnEmptyPriceOrNoMaterialIsRefusedAndTheEntryStaysOpen()
         {
             using (Ui ui = Open())
             {
@@ -129,6 +154,11 @@ namespace ExpenseManager.Tests
                 ui.Type("txtPrice", "");
                 ui.Click("bt_Save");
                 Assert.Contains("Giá vật liệu không được để trống.!", ui.Messages);
+                Choose(ui, "cboSupplier", "");
+                ui.Type("txtPrice", "100");
+                ui.Click("bt_Save");
+                Assert.Contains("Bạn phải thêm vật liệu,chọn nhà cung cấp vật liệu Labo, trong danh mục tham số 'Nhà cung cấp'.!", ui.Messages);
+                Assert.True(ui.Get<Button>("bt_Save").Visible && ui.Get<TextBox>("txtQuantity").Enabled);
                 Assert.Equal(4, Data.ExpenseLabos.Count);
             }
         }

@@ -137,6 +137,7 @@ namespace ExpenseManager.Tests
                     Assert.Contains("05/12/2026 | Nhổ răng | Trần Thị Bình | 0 | 700,000 | 0 | 700,000 | 150,000 | 450,000 | 0 | 3 | 38;48;28", text);
                     Assert.Contains("01/01/0001 | Chụp phim | Trần Thị Bình | 0 | 700,000 | 0 | 700,000 | 150,000 | 150,000 | 0 | 1 | " + Environment.NewLine, text);
                 });
+                ShowEach(ui, new frmPhieuIn(2, 1, null, null, null, 1), "rptPhieuInKhongDonThuoc");
             }
         }
     }

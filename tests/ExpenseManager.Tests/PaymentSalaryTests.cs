@@ -115,6 +115,7 @@ namespace ExpenseManager.Tests
             }
             using (Ui ui = OpenMonth(12, "xem"))
             {
+                ui.Select("lv_SalaryEmployee", "2");
                 Assert.All(new[] { "bt_Add", "bt_Add1", "bt_SavePayRoll", "bntDelete", "btLuu" }, b => Assert.False(ui.Get<Button>(b).Enabled));
             }
         }

@@ -169,9 +169,12 @@ namespace ExpenseManager.Functions.Forms
                 bt_Cancel.Enabled = false;
                 bt_Save.Enabled = false;
             }
-            // Setting the date and calling CalculateByMoney after the panel is loaded overwrites
-            // the shown record's date and total with today and a freshly computed value.
-            dtExpenseLabo.Value = DateTime.Now;
+            // Today's date is set only when there is no record to show; CalculateByMoney then
+            // recomputes the total from the panel.
+            if (lv_ExpenseLabo.Items.Count == 0)
+            {
+                dtExpenseLabo.Value = DateTime.Now;
+            }
             CalculateByMoney();
 
             dtFromDate.Value = DateTime.Now;
@@ -673,6 +676,10 @@ namespace ExpenseManager.Functions.Forms
                 EnableControls(false);
                 txtExpenseLaboId.Enabled = true;
                 txtQuantity.Text = "1";
+                if (lv_ExpenseLabo.SelectedItems.Count > 0)
+                {
+                    LoadExpenseLaboInfor();
+                }
             }
             catch (Exception ex)
             {
@@ -716,11 +723,13 @@ namespace ExpenseManager.Functions.Forms
                 if (supp_lab == null)
                 {
                     ExMessageBox.Show("Bạn phải nhập 'Tham số Nhà cung cấp' trong danh mục tham số.!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    EnableControls(true);
                     return;
                 }
                 if (mate_lab == null)
                 {
                     ExMessageBox.Show("Bạn phải thêm vật liệu,chọn nhà cung cấp vật liệu Labo, trong danh mục tham số 'Nhà cung cấp'.!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    EnableControls(true);
                     return;
                 }
                 // After bt_Add_Click clears the selection, there is no selected row, which is how
@@ -792,10 +801,12 @@ namespace ExpenseManager.Functions.Forms
             catch (CommonException ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                EnableControls(true);
             }
             catch (Exception ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                EnableControls(true);
             }
         }
 
@@ -971,10 +982,10 @@ namespace ExpenseManager.Functions.Forms
                 if (chkDate.Checked)
                 {
                     // Tim theo ngay den ngay
-                    if (dtFromDate.Value.HasValue && dtToDate.Value.HasValue && supp_lab.Id != 0 && mate_lab != null)
+                    if (dtFromDate.Value.HasValue && dtToDate.Value.HasValue && supp_lab.Id != 0)
                     {
                         // Tim theo vat lieu cu the
-                        if (mate_lab.Id != 0)
+                        if (mate_lab != null && mate_lab.Id != 0)
                         {
                             listExpense = null;
                             listExpense = paramService.SelectAllExpenseLabo_ByDateTimeIdLaboIdMaterial(supp_lab.Id, mate_lab.Id, dtFromDate.Value.Value, dtToDate.Value.Value);
@@ -998,9 +1009,9 @@ namespace ExpenseManager.Functions.Forms
                             listExpense = null;
                             listExpense = paramService.SelectAllExpenseLaboEntity();
                         }
-                        else if (supp_lab.Id != 0 && mate_lab != null)
+                        else if (supp_lab.Id != 0)
                         {
-                            if (mate_lab.Id != 0)
+                            if (mate_lab != null && mate_lab.Id != 0)
                             {
                                 listExpense = null;
                                 listExpense = paramService.SelectAllExpenseLabo_ByIdLaboAndIdMaterial(supp_lab.Id, mate_lab.Id);
@@ -1021,9 +1032,9 @@ namespace ExpenseManager.Functions.Forms
                         listExpense = null;
                         listExpense = paramService.SelectAllExpenseLaboEntity();
                     }
-                    else if (supp_lab.Id != 0 && mate_lab != null)
+                    else if (supp_lab.Id != 0)
                     {
-                        if (mate_lab.Id != 0)
+                        if (mate_lab != null && mate_lab.Id != 0)
                         {
                             listExpense = null;
                             listExpense = paramService.SelectAllExpenseLabo_ByIdLaboAndIdMaterial(supp_lab.Id, mate_lab.Id);
@@ -1296,7 +1307,7 @@ namespace ExpenseManager.Functions.Forms
             }
         }
 
-        private void txtPrice_KeyDown(object sender, KeyEventArgs e)
+        private void txtPrice_KeyUp(object sender, KeyEventArgs e)
         {
             CalculateByMoney();
         }
@@ -1461,7 +1472,7 @@ namespace ExpenseManager.Functions.Forms
             this.txtPrice.ReadOnly = false;
             this.txtPrice.Size = new System.Drawing.Size(100, 21);
             this.txtPrice.TabIndex = 3;
-            this.txtPrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPrice_KeyDown);
+            this.txtPrice.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtPrice_KeyUp);
             // 
             // txtQuantity
             // 

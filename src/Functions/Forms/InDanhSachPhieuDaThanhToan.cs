@@ -94,7 +94,7 @@ namespace ExpenseManager.Functions.Forms
                 month = ngayThangNamThu.Month.ToString();
                 if (month.Trim().Length == 1)
                 {
-                    if(Convert.ToInt32(ngayThangNamThu.Month.ToString())<=2)
+                    if(Convert.ToInt32(ngayThangNamThu.Month.ToString())<=9)
                         month = "0" + month;
                 }
                 year = ngayThangNamThu.Year.ToString();
@@ -136,8 +136,6 @@ namespace ExpenseManager.Functions.Forms
                 MemoryStream _ms = new MemoryStream();
                 if (_logo != null)
                 {
-                    // GetBuffer below returns the whole internal buffer, which can be longer than
-                    // the written bitmap and include trailing zero bytes.
                     _logo.Save(_ms, ImageFormat.Bmp);
                 }
                 //Danh sach cac thanh toan
@@ -175,7 +173,7 @@ namespace ExpenseManager.Functions.Forms
                                                                                          employee.Employee.FullName,
                                                                                          _TongThanhToan_Result.ToString(),
                                                                                          TongNoSauThanhToan_Result,
-                                                                                         _ms.GetBuffer(),
+                                                                                         _ms.ToArray(),
                                                                                          envirment.ClinicInfo.Address.
                                                                                             ToString(),
                                                                                          envirment.ClinicInfo.

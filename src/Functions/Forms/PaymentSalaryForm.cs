@@ -994,8 +994,8 @@ namespace ExpenseManager.Functions.Forms
 			// Load Salary
 			this.LoadSalary();			
 						
-			// Read-only access disables every button that writes data. The settings made
-			// afterwards by LoadSalaryInfor and the edit handlers can enable some of them again.
+			// Read-only access disables every button that writes data, and LoadSalaryInfor keeps
+			// the add, modify and delete buttons disabled for it.
 			if(this.IsReadOnly)
 			{
 				this.bt_Add.Enabled = false;				
@@ -1512,12 +1512,12 @@ namespace ExpenseManager.Functions.Forms
 
 					this.bntDelete.Visible = false;
 
-                    bt_Add.Enabled = true;
-                    bt_Add1.Enabled = true;
-                    bt_Modify.Enabled = true;
-                    bt_Modify1.Enabled = true;
-                    bt_Delete.Enabled = true;
-                    bt_Delete1.Enabled = true;
+                    bt_Add.Enabled = !this.IsReadOnly;
+                    bt_Add1.Enabled = !this.IsReadOnly;
+                    bt_Modify.Enabled = !this.IsReadOnly;
+                    bt_Modify1.Enabled = !this.IsReadOnly;
+                    bt_Delete.Enabled = !this.IsReadOnly;
+                    bt_Delete1.Enabled = !this.IsReadOnly;
                 }
 
 				

@@ -89,7 +89,7 @@ namespace ExpenseManager.Functions.Forms
                 th = ngayThangNamThu.Month.ToString();
                 if (th.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(ngayThangNamThu.Month.ToString()) <= 2)
+                    if (Convert.ToInt32(ngayThangNamThu.Month.ToString()) <= 9)
                     {
                         th = "0" + th;
                     }
@@ -156,7 +156,7 @@ namespace ExpenseManager.Functions.Forms
                 // typed dataset.
                 ds.tbPhieuThuTienDotKham.AddtbPhieuThuTienDotKhamRow(
                     ng, th, n, p.FullName, p.Address, p.Phone, u.Employee.FullName,
-                    tmp.ToString(), "", ms.GetBuffer(), envirment.ClinicInfo.Address.ToString(), envirment.ClinicInfo.PhoneNumber.ToString(),
+                    tmp.ToString(), "", ms.ToArray(), envirment.ClinicInfo.Address.ToString(), envirment.ClinicInfo.PhoneNumber.ToString(),
                     envirment.ClinicInfo.Fax.ToString(), envirment.ClinicInfo.Email.ToString(), envirment.ClinicInfo.WebSite.ToString(), id.ToString(),
                     bd, gt, p.IdentityCard.ToString(), p.MobiPhone.ToString(), p.Email.ToString(), envirment.ClinicInfo.ClinicName.ToString(),
                     p.Number_Insurance, p.InsuranceBranchEntity == null ? "" : p.InsuranceBranchEntity.Insurance_Branch_Name.ToString(), p.Day, p.Month, p.Year);

@@ -100,7 +100,7 @@ namespace ExpenseManager.Functions.Forms
                 thang = this.ngayThangNamThu.Month.ToString();
                 if (thang.Trim().Length == 1)
                 {
-                    if (Convert.ToInt32(this.ngayThangNamThu.Month.ToString()) <= 2)
+                    if (Convert.ToInt32(this.ngayThangNamThu.Month.ToString()) <= 9)
                     {
                         thang = "0" + thang;
                     }
@@ -145,14 +145,14 @@ namespace ExpenseManager.Functions.Forms
                     // Only this branch upper-cases the clinic name and fills the patient fields.
                     // With no patient found, the header keeps the clinic data and leaves the
                     // patient columns empty.
-                    dtTmp.tbPhieuIn.AddtbPhieuInRow(strean.GetBuffer(), envirment.ClinicInfo.ClinicName.ToUpper(), envirment.ClinicInfo.Address,
+                    dtTmp.tbPhieuIn.AddtbPhieuInRow(strean.ToArray(), envirment.ClinicInfo.ClinicName.ToUpper(), envirment.ClinicInfo.Address,
                                 envirment.ClinicInfo.PhoneNumber, envirment.ClinicInfo.Fax, envirment.ClinicInfo.Email,
                                 envirment.ClinicInfo.WebSite, patientEntity.FullName.TrimStart(), patientEntity.Address, patientEntity.Phone,
                                 patientEntity.MobiPhone, strAge, sSex, FunctionCommon.IntIdToString(patientEntity.Id), ngay, thang, nam);
                 }
                 else
                 {
-                    dtTmp.tbPhieuIn.AddtbPhieuInRow(strean.GetBuffer(), envirment.ClinicInfo.ClinicName,
+                    dtTmp.tbPhieuIn.AddtbPhieuInRow(strean.ToArray(), envirment.ClinicInfo.ClinicName,
                                     envirment.ClinicInfo.Address,
                                     envirment.ClinicInfo.PhoneNumber, envirment.ClinicInfo.Fax, envirment.ClinicInfo.Email,
                                     envirment.ClinicInfo.WebSite, "", "", "", "", "", "", "", ngay, thang, nam);
@@ -313,20 +313,17 @@ namespace ExpenseManager.Functions.Forms
                         }
                     }
                 }
-                // With no prescription list the viewer gets no report at all. With an empty list
-                // the layout without a medicine section is used.
-                if (this.listPrescriptionEntity != null)
+                // With no prescription list, or an empty one, the layout without a medicine
+                // section is used.
+                if (this.listPrescriptionEntity != null && this.listPrescriptionEntity.Count != 0)
                 {
-                    if (this.listPrescriptionEntity.Count != 0)
-                    {
-                        rptPhieuNew.SetDataSource(dtTmp);
-                        rptViewPhieuIn.ReportSource = rptPhieuNew;
-                    }
-                    else
-                    {
-                        rptPhieuNhuExpensedDon.SetDataSource(dtTmp);
-                        rptViewPhieuIn.ReportSource = rptPhieuNhuExpensedDon;
-                    }
+                    rptPhieuNew.SetDataSource(dtTmp);
+                    rptViewPhieuIn.ReportSource = rptPhieuNew;
+                }
+                else
+                {
+                    rptPhieuNhuExpensedDon.SetDataSource(dtTmp);
+                    rptViewPhieuIn.ReportSource = rptPhieuNhuExpensedDon;
                 }
             }
             catch (AppcationExceptions.CommonException cmEx)
