@@ -630,23 +630,23 @@ namespace ExpenseManager.Functions.Forms
         {
             IParamServices paramService = AbstractServiceFactory.getServiceFactory().CreateParamServices();
             IList<ExpenseLaboEntity> expenseLaboList = paramService.SelectAllExpenseLaboEntity();
-            int newMaxMaterialsId = 0;
+            int newExpenseLaboId = 0;
             try
             {
                 // If the service returns null, the exception is shown and 0 is returned, because
                 // the increment is skipped.
                 for (int i = 0; i < expenseLaboList.Count; i++)
                 {
-                    if (newMaxMaterialsId <= expenseLaboList[i].Id)
-                        newMaxMaterialsId = expenseLaboList[i].Id;
+                    if (newExpenseLaboId <= expenseLaboList[i].Id)
+                        newExpenseLaboId = expenseLaboList[i].Id;
                 }
-                newMaxMaterialsId++;
+                newExpenseLaboId++;
             }
             catch (Exception ex)
             {
                 ExMessageBox.Show(ex.ToString());
             }
-            return newMaxMaterialsId;
+            return newExpenseLaboId;
         }        
 
         private void bt_Modify_Click(object sender, EventArgs e)

@@ -1250,7 +1250,7 @@ namespace ExpenseManager.Functions.Forms
 			IBusinessServices business = abstractService.CreateBusinessServices();
 
 			SalaryEntity salaryEntity = null;
-			string val = "0", valAdd = "0", valSub = "0";
+			string valSub = "0", valAdd = "0", valPayroll = "0";
 			try
 			{	
 				if(this.lv_SalaryEmployee.Items.Count > 0)
@@ -1276,17 +1276,17 @@ namespace ExpenseManager.Functions.Forms
 							}
 							else if(add_sub == 1)
 							{
-								val = business.SumSubtractPayroll(entity, valMonth, valYear).ToString();
-								FunctionCommon.ModifyNumber(val, ref val);
+								valSub = business.SumSubtractPayroll(entity, valMonth, valYear).ToString();
+								FunctionCommon.ModifyNumber(valSub, ref valSub);
 
-								this.lv_SalaryEmployee.Items[i].SubItems[this.SUBPAYROLL_COLUMN].Text = val;
+								this.lv_SalaryEmployee.Items[i].SubItems[this.SUBPAYROLL_COLUMN].Text = valSub;
 							}
 							else if(add_sub == 2)
 							{
-								valSub = business.SumPayroll(entity, valMonth, valYear).ToString();
-								FunctionCommon.ModifyNumber(valSub, ref valSub);
+								valPayroll = business.SumPayroll(entity, valMonth, valYear).ToString();
+								FunctionCommon.ModifyNumber(valPayroll, ref valPayroll);
 
-								this.lv_SalaryEmployee.Items[i].SubItems[this.PAYROLL_COLUMN].Text = valSub;
+								this.lv_SalaryEmployee.Items[i].SubItems[this.PAYROLL_COLUMN].Text = valPayroll;
 							}							
 
 							// Selecting the row raises SelectedIndexChanged, which runs

@@ -83,7 +83,7 @@ namespace ExpenseManager.Functions.Forms
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
             IBusinessServices iBusiness = serviceFactory.CreateBusinessServices();
             rptPhieuIn rptPhieuNew = new rptPhieuIn();
-            rptPhieuInKhongDonThuoc rptPhieuNhuExpensedDon = new rptPhieuInKhongDonThuoc();
+            rptPhieuInKhongDonThuoc rptPhieuKhongDonThuoc = new rptPhieuInKhongDonThuoc();
             dsPhieuIn dtTmp = new dsPhieuIn();
 
             try
@@ -322,8 +322,8 @@ namespace ExpenseManager.Functions.Forms
                 }
                 else
                 {
-                    rptPhieuNhuExpensedDon.SetDataSource(dtTmp);
-                    rptViewPhieuIn.ReportSource = rptPhieuNhuExpensedDon;
+                    rptPhieuKhongDonThuoc.SetDataSource(dtTmp);
+                    rptViewPhieuIn.ReportSource = rptPhieuKhongDonThuoc;
                 }
             }
             catch (AppcationExceptions.CommonException cmEx)
