@@ -275,7 +275,7 @@ namespace ExpenseManager.Functions.Forms
                     decimal decThanhTien = 0;
                     // The total shown in each row is recomputed as Quantity * Price, not read from
                     // the stored Amount. Example: 3 units at 150000 shows 450000.
-                    decThanhTien = ((decimal)ex_lab.Quantity) * ((decimal)ex_lab.Price);
+                    decThanhTien = ((decimal)ex_lab.Quantity) * ex_lab.Price;
 
                     String sThanhTien = "0";
                     FunctionCommon.ModifyNumber(decThanhTien.ToString(), ref sThanhTien);
@@ -766,7 +766,7 @@ namespace ExpenseManager.Functions.Forms
                     // Amount is stored as quantity times price. Convert.ToInt32 throws on a
                     // non-integer quantity, and the outer catch then shows the error without
                     // saving.
-                    ex_lab.Amount = (decimal)Convert.ToInt32(txtQuantity.Text.ToString().Trim()) * Convert.ToDecimal(txtPrice.Text.ToString());
+                    ex_lab.Amount = Convert.ToInt32(txtQuantity.Text.ToString().Trim()) * Convert.ToDecimal(txtPrice.Text.ToString());
                     paramService.UpdateExpenseLabo(ex_lab);
                 }
                 else
@@ -793,7 +793,7 @@ namespace ExpenseManager.Functions.Forms
                         ex_lab.DateReceive = DateTime.MinValue;
                     }
                     ex_lab.SupplierEntity = supp_lab;
-                    ex_lab.Amount = (decimal)Convert.ToInt32(txtQuantity.Text.ToString().Trim()) * Convert.ToDecimal(txtPrice.Text.ToString());
+                    ex_lab.Amount = Convert.ToInt32(txtQuantity.Text.ToString().Trim()) * Convert.ToDecimal(txtPrice.Text.ToString());
                     ex_lab.MaterialEntity = mate_lab;
                     paramService.InsertExpenseLabo(ex_lab);                  
                 }
@@ -1184,7 +1184,7 @@ namespace ExpenseManager.Functions.Forms
                         {
                             try
                             {
-                                thanhTien = (decimal)Convert.ToInt32(txtQuantity.Text.ToString().Trim()) * Convert.ToDecimal(txtPrice.Text.ToString().Trim());
+                                thanhTien = Convert.ToInt32(txtQuantity.Text.ToString().Trim()) * Convert.ToDecimal(txtPrice.Text.ToString().Trim());
                             }
                             catch
                             {
@@ -1273,7 +1273,7 @@ namespace ExpenseManager.Functions.Forms
                     {
                         ex_lab = listExpense[i];
                         decimal decThanhTien = 0;
-                        decThanhTien = ((decimal)ex_lab.Quantity) * ((decimal)ex_lab.Price);
+                        decThanhTien = ((decimal)ex_lab.Quantity) * ex_lab.Price;
 
                         String sThanhTien = "0";
                         FunctionCommon.ModifyNumber(decThanhTien.ToString(), ref sThanhTien);
